@@ -2,7 +2,7 @@ namespace Evlatia.Entities
 {
 	using System.Data;
 
-	using Zeion.Entities;
+	using Telnotra.Entities;
 
 	/// <summary>
 	/// Combina la información de la existencia de un artículo.

@@ -3,7 +3,7 @@ namespace Evlatia.Entities
 	using System;
 	using System.Data;
 
-	using Zeion.Entities;
+	using Telnotra.Entities;
 
 	/// <summary>
 	/// Combina la información de la existencia de un artículo.

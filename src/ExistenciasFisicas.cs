@@ -4,7 +4,7 @@ namespace Evlatia.Entities
 	using System.Collections.Generic;
 	using System.Data;
 
-	using Zeion.Entities;
+	using Telnotra.Entities;
 
 	/// <summary>
 	/// Lista de registros de existencia.

@@ -3,7 +3,7 @@ namespace Evlatia.Entities
 	using System;
 	using System.Data;
 
-	using Zeion.Entities;
+	using Telnotra.Entities;
 
 	/// <summary>
 	/// Define el motivo del registro de existencia.

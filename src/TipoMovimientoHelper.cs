@@ -3,7 +3,7 @@ namespace Evlatia.Entities
 	using System;
 	using System.Data;
 
-	using Zeion.Entities;
+	using Telnotra.Entities;
 
 	/// <summary>
 	/// Define el tipo de movimiento del registro de existencia.
