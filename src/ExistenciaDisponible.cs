@@ -34,12 +34,11 @@ namespace Evlatia.Entities
             // Null or empty text skips the parsing and gives Pendiente.
             if (!string.IsNullOrEmpty(value))
             {
-                // Enum.IsDefined compares names with case, so after ToUpper only a member name
-                // written wholly in capitals is accepted here. Other text goes on to the letter
-                // codes.
-                value = value.ToUpper();
+                // Enum.IsDefined compares names with case, so a member name is tested as written,
+                // before ToUpper. Other text goes on to the letter codes.
                 if (Enum.IsDefined(typeof(StatusMovimientoDisponible), value))
                     return (StatusMovimientoDisponible)Enum.Parse(typeof(StatusMovimientoDisponible), value);
+                value = value.ToUpper();
                 // Letter codes written in either case match once upper-cased, so "p" gives
                 // Pendiente.
                 switch (value)

@@ -80,12 +80,12 @@ namespace Evlatia.Entities
 			// Null and empty input skip both lookups and return the FacturacionVenta fallback.
 			if (!string.IsNullOrEmpty(value))
 			{
-				// Enum.IsDefined with a string compares member names exactly and case-sensitively.
-				// After upper-casing, only a name written entirely in capitals can match here; the
-				// short codes are handled by the switch below.
-				value = value.ToUpper();
+				// Enum.IsDefined with a string compares member names exactly and case-sensitively,
+				// so the name is tested as written, before upper-casing; the short codes are
+				// handled by the switch below.
 				if (Enum.IsDefined(typeof(MotivoFiscal), value))    // Si está definido el motivo solicitado
 					return (MotivoFiscal)Enum.Parse(typeof(MotivoFiscal), value);   // Obtiene motivo de la representación.
+				value = value.ToUpper();
 				
 				switch (value)
 				{

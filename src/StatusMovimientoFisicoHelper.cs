@@ -34,11 +34,10 @@ namespace Evlatia.Entities
             // Null or empty text gives NoAplicado, not the "P" default that FromReader uses.
             if (!string.IsNullOrEmpty(value))
             {
-                value = value.ToUpper();
-                // Only a member name written wholly in capitals matches here, because IsDefined
-                // compares with case.
+                // A member name matches here as written, because IsDefined compares with case.
                 if (Enum.IsDefined(typeof(StatusMovimientoFisico), value))
                     return (StatusMovimientoFisico)Enum.Parse(typeof(StatusMovimientoFisico), value);
+                value = value.ToUpper();
 
                 // The letter codes match in either case.
                 switch (value)

@@ -75,9 +75,9 @@ namespace Evlatia.Entities
 			// reads as applied.
 			if (!string.IsNullOrEmpty(value))
 			{
-				value = value.ToUpper();
 				if (Enum.IsDefined(typeof(StatusMovimiento), value))    // Si está definido el estatus de movimiento solicitado
 					return (StatusMovimiento)Enum.Parse(typeof(StatusMovimiento), value);
+				value = value.ToUpper();
 
 				switch (value)
 				{

@@ -49,9 +49,9 @@ namespace Evlatia.Entities
 			// is read as a real code.
 			if (!string.IsNullOrEmpty(value))
 			{
-				value = value.ToUpper();
 				if (Enum.IsDefined(typeof(TipoMovimiento), value))         // Si está definido el tipo de movimiento solicitado
 					return (TipoMovimiento)Enum.Parse(typeof(TipoMovimiento), value);    // Obtiene tipo de movimiento de la representación.
+				value = value.ToUpper();
 
 				switch (value)
 				{

@@ -70,12 +70,11 @@ namespace Evlatia.Entities
 			// Null or empty input returns Ventas.
 			if (!string.IsNullOrEmpty(value))
 			{
-				value = value.ToUpper();
-				// Matches only when the upper-cased input equals a member name exactly. The
-				// mixed-case names defined here cannot match, so the single-letter codes below do
-				// the real work.
+				// Matches only when the input equals a member name exactly, so it is tested before
+				// upper-casing; other text goes on to the single-letter codes below.
 				if (Enum.IsDefined(typeof(TipoOrigenFiscal), value))	// Si está definido el origen de registro solicitado
 					return (TipoOrigenFiscal)Enum.Parse(typeof(TipoOrigenFiscal), value);
+				value = value.ToUpper();
 
 				switch (value)
 				{

@@ -36,11 +36,11 @@ namespace Evlatia.Entities
         {
             if (!string.IsNullOrEmpty(value))
             {
-                value = value.ToUpper();
-                // Only a member name written wholly in capitals passes this case-sensitive check;
-                // other spellings go on to the letters.
+                // A member name passes this case-sensitive check as written; other spellings go
+                // on to the letters.
                 if (Enum.IsDefined(typeof(TipoOrigenFisico), value))
                     return (TipoOrigenFisico)Enum.Parse(typeof(TipoOrigenFisico), value);
+                value = value.ToUpper();
                 
                 // Letters match in either case once upper-cased.
                 switch (value)
