@@ -1,5 +1,5 @@
-// Stand-in for Telnotra.Entities.Entity, Entidad and Auditoria of the outside Telnotra.Entities
-// framework: only the members that Evlatia.Entities calls.
+// Stand-in for Entity, Entidad, Auditoria, IEntityList and EntityException of the outside
+// Telnotra.Entities framework, which cannot be had here: only the members that Evlatia.Entities calls.
 using System;
 using System.Data;
 using System.Globalization;
