@@ -16,8 +16,8 @@ namespace Evlatia.Entities
         /// <param name="value"></param>
         public static string ToString(StatusMovimientoDisponible value)
         {
-            // Status values without a case here give "0", and the FromString below does not map
-            // "0" back to any status.
+            // Todos and status values without a case here give "0", which the FromString below
+            // maps back to Todos.
             switch (value)
             {
                 case StatusMovimientoDisponible.Pendiente: return "P";
@@ -45,6 +45,7 @@ namespace Evlatia.Entities
                 {
                     case "P": return StatusMovimientoDisponible.Pendiente;
                     case "A": return StatusMovimientoDisponible.Aplicado;
+                    case "0": return StatusMovimientoDisponible.Todos;
                 }
             }
             // Text that matches neither a name nor a code also gives Pendiente.

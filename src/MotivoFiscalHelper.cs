@@ -102,6 +102,8 @@ namespace Evlatia.Entities
 						return MotivoFiscal.DevolucionProveedor;			// Retorna Devolución de Mercancía a Proveedor
 					case "AA":				// Ajustes de Inventario
 						return MotivoFiscal.AjusteInventario;			// Retorna Ajustes de Inventario
+					case "0":				// Todos los motivos
+						return MotivoFiscal.Todos;			// Retorna el valor de todos
 				}
 			}
 			// Unknown codes are not rejected. They silently become FacturacionVenta, so a bad code

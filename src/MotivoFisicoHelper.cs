@@ -31,7 +31,7 @@ namespace Evlatia.Entities
                 case MotivoFisico.CAMBIO_FISICO: return "CF";
                 case MotivoFisico.TERMINO_SERVICIO: return "TS";
                 case MotivoFisico.AJUSTE_INVENTARIO: return "AA";
-                // Unmapped values give "0", which FromString reads as VENTA_SUCURSAL.
+                // TODOS and unmapped values give "0", which FromString reads as TODOS.
                 default: return "0";
             }
         }
@@ -64,9 +64,10 @@ namespace Evlatia.Entities
                     case "GT": return MotivoFisico.SERVICIO_TIENDA;         // Garantía de sucursal
                     case "CF": return MotivoFisico.CAMBIO_FISICO;           // Cambio físico
                     case "AA": return MotivoFisico.AJUSTE_INVENTARIO;       // Ajuste de inventario
+                    case "0": return MotivoFisico.TODOS;                    // Todos los motivos
                 }
             }
-            // Empty or unknown text, including "0", gives VENTA_SUCURSAL.
+            // Empty or unknown text gives VENTA_SUCURSAL.
             return MotivoFisico.VENTA_SUCURSAL;
         }
         /// <summary>

@@ -15,7 +15,7 @@ namespace Evlatia.Entities
         /// <param name="value"></param>
         public static string ToString(StatusMovimientoFisico value)
         {
-            // Unmapped values give "0", which FromString does not map back to any status.
+            // Todos and unmapped values give "0", which FromString maps back to Todos.
             switch (value)
             {
                 case StatusMovimientoFisico.Pendiente: return "P";
@@ -46,6 +46,7 @@ namespace Evlatia.Entities
                     case "A": return StatusMovimientoFisico.Aplicado;
                     case "N": return StatusMovimientoFisico.NoAplicado;
                     case "C": return StatusMovimientoFisico.Cancelado;
+                    case "0": return StatusMovimientoFisico.Todos;
                 }
             }
             // Unknown or empty codes give NoAplicado. FromReader only gets here when a column has

@@ -85,6 +85,8 @@ namespace Evlatia.Entities
 						return StatusMovimiento.Aplicado;               // Retorna el estatus de aplicado.
 					case "N":               // Estatus de No Aplicado.
 						return StatusMovimiento.NoAplicado;             // Retorna el estatus de No aplicado.
+					case "0":               // Todos los estatus.
+						return StatusMovimiento.Todos;                  // Retorna todos los estatus.
 				}
 			}
 			return StatusMovimiento.NoAplicado;        // Si no se encuentra una representación, regreso el estatus de "No aplicado"

@@ -45,8 +45,8 @@ namespace Evlatia.Entities
 		/// <returns>Tipo de operación correspondiente a la cadena de representación especificada.</returns>
 		public static TipoMovimiento FromString(string value)
 		{
-			// Empty, null and unknown codes return Entrada. Only an exact "E" or "S" (in any case)
-			// is read as a real code.
+			// Empty, null and unknown codes return Entrada. Only an exact "E" or "S" (in any case),
+			// or the "0" of Todos, is read as a real code.
 			if (!string.IsNullOrEmpty(value))
 			{
 				if (Enum.IsDefined(typeof(TipoMovimiento), value))         // Si está definido el tipo de movimiento solicitado
@@ -59,6 +59,8 @@ namespace Evlatia.Entities
 						return TipoMovimiento.Entrada;              // Retorna entrada.
 					case "S":                    // Tipo de Movimiento de Salida
 						return TipoMovimiento.Salida;				// Retorna salida.
+					case "0":                    // Todos los tipos de movimiento
+						return TipoMovimiento.Todos;				// Retorna todos.
 				}
 			}
 			return TipoMovimiento.Entrada;	// Retorna Entrada, cuando no se encuentra una representación.

@@ -86,6 +86,8 @@ namespace Evlatia.Entities
 						return TipoOrigenFiscal.ServicioTecnico;
 					case "A":				// Origen por Ajuste de Inventario
 						return TipoOrigenFiscal.AjusteInventario;
+					case "0":				// Todos los origenes
+						return TipoOrigenFiscal.Todos;
 				}
 			}
 			// Unknown codes fall back to Ventas instead of failing, so a bad origin code reads as

@@ -24,7 +24,7 @@ namespace Evlatia.Entities
                 case TipoOrigenFisico.Peticiones: return "P";
                 case TipoOrigenFisico.ServicioTecnico: return "S";
                 case TipoOrigenFisico.AjusteInventario: return "A";
-                // "0" is not a known code, so FromString reads it as Ventas.
+                // Todos and unmapped values give "0", which FromString reads as Todos.
                 default: return "0";
             }
         }
@@ -50,6 +50,7 @@ namespace Evlatia.Entities
                     case "P": return TipoOrigenFisico.Peticiones;
                     case "S": return TipoOrigenFisico.ServicioTecnico;
                     case "A": return TipoOrigenFisico.AjusteInventario;
+                    case "0": return TipoOrigenFisico.Todos;
                 }
             }
             // Empty, null or unknown text gives Ventas.

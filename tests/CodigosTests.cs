@@ -16,8 +16,7 @@ namespace Evlatia.Entities.Tests
             where T : struct, Enum
         {
             foreach (T valor in Enum.GetValues<T>())
-                if (toString(valor) != "0")
-                    Assert.Equal(valor, fromString(toString(valor)));
+                Assert.Equal(valor, fromString(toString(valor)));
             Assert.Equal(miembro, fromString(miembro.ToString()));
             Assert.Equal(deMinuscula, fromString(minuscula));
             Assert.Equal(predeterminado, fromString("3"));
